@@ -43,16 +43,11 @@ namespace UnityEngine
         public string name;
     }
 
+    // Nothing is laid out here, so a rectangle keeps no values.
     public struct Rect
     {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 

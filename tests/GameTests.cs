@@ -37,12 +37,14 @@ public class GameTests
         screen = Program.Begin();
     }
 
-    // Runs the commands, separated by ';', and keeps what the last one printed.
+    // Runs the commands, separated by ';', each of which must be carried out, and keeps what the
+    // last one printed.
     string Do(string commands)
     {
         foreach (string command in commands.Split(';'))
         {
             screen = Program.Command(command.Trim());
+            Assert.StartsWith("scene", screen);
         }
         return screen;
     }
@@ -110,7 +112,7 @@ public class GameTests
         Do("click 7; wait 0.02");
         Assert.Contains("carlock", Drew());
         Assert.Contains("car3unlcktxt", Drew());
-        Assert.Equal("button 31 is not on the screen", Do("click 31"));
+        Assert.Equal("button 31 is not on the screen", Program.Command("click 31"));
         Do("click 6; wait 0.02; click 31");
         Assert.Contains("Levelselecttexture", Drew());
         Do("click 13; click 5");
@@ -120,7 +122,7 @@ public class GameTests
     [Fact]
     public void SavedCrUnlocksCarsTwoToFiveAndArrowsStopAtTheEnds()
     {
-        foreach (int cr in new[] { 0, 4, 6 })
+        for (int cr = 0; cr <= 7; cr++)
         {
             PlayerPrefs.SetInt("cr", cr);
             Restart();
@@ -132,12 +134,13 @@ public class GameTests
                 bool locked = car >= 6 || (car > 1 && cr < car + 1);
                 Assert.Equal(locked, Drew().Contains("carlock"));
                 Assert.Equal(!locked, Drew().Contains("button 31"));
+                Assert.Equal(locked && car < 6, Drew().Contains("car" + car + "unlcktxt"));
                 if (car < 7)
                 {
                     Do("click 7");
                 }
             }
-            Assert.Equal("button 7 is not on the screen", Do("click 7"));
+            Assert.Equal("button 7 is not on the screen", Program.Command("click 7"));
             Assert.Equal(7, Mainmenu.carno);
         }
     }
@@ -159,18 +162,29 @@ public class GameTests
     {
         foreach ((int mode, string key, int first, int count) in new[] { (23, "t", 5, 7), (25, "k", 12, 4), (24, "a", 16, 6) })
         {
-            PlayerPrefs.SetInt(key, 3);
-            Restart();
-            Do("click 1; click " + mode + "; click 31");
-            for (int place = 1; place < count; place++)
+            for (int saved = 0; saved <= count; saved++)
             {
-                Assert.Contains("button " + (place < 3 ? 14 + place : 33 + place), Drew());
-                Assert.DoesNotContain("button " + (place < 3 ? 33 + place : 14 + place), Drew());
+                PlayerPrefs.SetInt(key, saved);
+                Restart();
+                Do("click 1; click " + mode + "; click 31");
+                for (int place = 1; place < count; place++)
+                {
+                    bool open = saved >= place + 1;
+                    Assert.Contains("button " + (open ? 14 + place : 33 + place), Drew());
+                    Assert.DoesNotContain("button " + (open ? 33 + place : 14 + place), Drew());
+                }
             }
-            Do("click 36");
+            for (int place = 0; place < count; place++)
+            {
+                Mainmenu.lodbar = false;
+                Do("click " + (14 + place));
+                Assert.Equal(first + place, Mainmenu.ldbar);
+                Assert.True(Mainmenu.lodbar);
+            }
+            Mainmenu.lodbar = false;
+            PlayerPrefs.SetInt(key, 3);
+            Do("click 13; click 31; click 36");
             Assert.False(Mainmenu.lodbar);
-            Do("click 16");
-            Assert.Equal(first + 2, Mainmenu.ldbar);
         }
     }
 
@@ -246,6 +260,7 @@ public class GameTests
     public void TimeRacePassesOnTheThirdLap()
     {
         Race(5);
+        Assert.False(Find("half").activeSelf);
         Do("enter Player lap");
         Assert.True(Find("half").activeSelf);
         Assert.False(Find("lap").activeSelf);
@@ -313,7 +328,9 @@ public class GameTests
     public void KnockoutRemovesTheCarThatDidNotCrossAndThePlayerWinsAtTheFinish()
     {
         Race(12);
-        Do("enter Player kostart; enter Player kostart; enter com1 kostart; enter com2 kostart");
+        Do("enter Player kostart; enter Player kostart; enter com1 kostart");
+        Assert.False(Find("knockout").activeSelf);
+        Do("enter com2 kostart");
         Assert.True(Find("knockout").activeSelf);
         Do("enter com3 knockout");
         Assert.False(Find("com3").activeSelf);
