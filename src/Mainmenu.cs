@@ -471,6 +471,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("t") >= 2)
 					if(GUI.Button(new Rect(Screen.width * (0.517f), Screen.height * (0.312f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[15]))
                     {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
+                        countNo.pcarno = 0;
                         ldbar = 6;
 						lodbar = true;}
 

@@ -264,6 +264,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 
 			}
@@ -294,6 +295,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 
 			}
@@ -323,6 +325,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 			}
 
@@ -354,6 +357,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 
 			}
@@ -383,6 +387,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 
 			}
@@ -413,6 +418,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 			}
 
@@ -440,6 +446,7 @@ public class level1timer : MonoBehaviour {
 			if(currentlap == lapstime + 1 ) {
 				countNo.pcarno=0;
 				currentlap=0;
+				Time.timeScale=0;
 				levlpass=true;
 
 			}
@@ -1159,9 +1166,8 @@ public class level1timer : MonoBehaviour {
 			
 			FindObjectOfType<RCCCarControllerV2> ().engineSound.volume = 0;
 			FindObjectOfType<RCCCarControllerV2> ().skidSound.volume = 0;
-			// Time is not frozen in this block itself; the modes that set levlpass through
-			// finisharcad or arcad4clesrfail froze it already, while the lap modes keep running
-			// under the overlay.
+			// Time is not frozen in this block itself; the modes that set levlpass through the lap
+			// count, finisharcad or arcad4clesrfail froze it already.
 			GUI.DrawTexture (new Rect (Screen.width * 0, Screen.height * 0, Screen.width * 1f, Screen.height * 1f), levelpass);
 
 			if (GUI.Button(new Rect(Screen.width * 0.571f,Screen.height * 0.588f,Screen.width * 0.38f,Screen.height * 0.09f), "", guiSkin.customStyles [11])) {

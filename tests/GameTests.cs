@@ -152,9 +152,11 @@ public class GameTests
         PlayerPrefs.SetInt("t", 2);
         Do("click 1; click 23; click 31; click 35");
         Assert.False(Mainmenu.lodbar);
+        countNo.pcarno = 2;
         Do("click 15");
         Assert.Equal(6, Mainmenu.ldbar);
         Assert.True(Mainmenu.lodbar);
+        Assert.Equal(0, countNo.pcarno);
     }
 
     [Fact]
@@ -266,8 +268,9 @@ public class GameTests
         Assert.False(Find("lap").activeSelf);
         Do("enter Player half; enter Player lap; enter Player half");
         Assert.DoesNotContain("levelpass", Drew());
-        Do("enter Player lap");
+        Do("enter Player lap; wait 110");
         Assert.Contains("levelpass", Drew());
+        Assert.DoesNotContain("levelfail", Drew());
         Race(8);
         Do("enter Player lap; enter Player split");
         Assert.Contains("levelpass", Drew());
