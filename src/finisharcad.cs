@@ -20,12 +20,12 @@ public class finisharcad : MonoBehaviour {
     {
         // Integer division: 4 or 5 passes through firstarcad both give 2, so the finish counts
         // only on those passes.
-        if (col.gameObject.tag == "Player" && firstarcad.pcrnoac/2 ==2 ) 
+        if (col.gameObject.tag == "Player" && firstarcad.playerPasses/2 ==2 ) 
         {
             youwin = 1;
             comwin = 0;
         }
-        if (col.gameObject.tag == "comcar" && firstarcad.comcracd/2 == 2)
+        if (col.gameObject.tag == "comcar" && firstarcad.comcarPasses/2 == 2)
         {
             comwin = 1;
             youwin = 0;

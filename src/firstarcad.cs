@@ -5,8 +5,8 @@ public class firstarcad : MonoBehaviour {
     /// <summary>
     /// Static counters persist across scene reloads unless reset elsewhere.
     /// </summary>
-    public static int pcrnoac = 0;
-    public static int comcracd = 0;
+    public static int playerPasses = 0;
+    public static int comcarPasses = 0;
 	// Use this for initialization
 	void Start () {
 	
@@ -26,11 +26,11 @@ public class firstarcad : MonoBehaviour {
         {
             // Each entry counts one pass; finisharcad halves this count, implying two passes per
             // lap.
-            pcrnoac ++;
+            playerPasses ++;
         }
         if (col.gameObject.tag == "comcar")
         {
-            comcracd ++;
+            comcarPasses ++;
         }
     }
 }

@@ -577,8 +577,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				arcad4clesrfail.comwin=0;
@@ -595,10 +595,10 @@ public class level1timer : MonoBehaviour {
 
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
+				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
 				arcad4clesrfail.youwin=0;
-				firstarcad.comcracd=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -626,8 +626,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				levlpass=true;
@@ -642,8 +642,8 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -672,8 +672,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				levlpass=true;
@@ -686,8 +686,8 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -714,8 +714,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				levlpass=true;
@@ -728,8 +728,8 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -756,8 +756,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				arcad4clesrfail.comwin=0;
@@ -772,10 +772,10 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
+				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
 				arcad4clesrfail.youwin=0;
-				firstarcad.comcracd=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -803,8 +803,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				arcad4clesrfail.comwin=0;
@@ -819,10 +819,10 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
+				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
 				arcad4clesrfail.youwin=0;
-				firstarcad.comcracd=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -851,8 +851,8 @@ public class level1timer : MonoBehaviour {
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				arcad4clesrfail.comwin=0;
@@ -867,10 +867,10 @@ public class level1timer : MonoBehaviour {
 				
 				countNo.pcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
+				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
 				arcad4clesrfail.youwin=0;
-				firstarcad.comcracd=0 ;
+				firstarcad.comcarPasses=0 ;
 				currentlap=0;
 				levlfail=true;
 				levlpass=false;
@@ -911,8 +911,8 @@ public class level1timer : MonoBehaviour {
 				countNo.pcarno=0;
 				countNo.comcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				lapcounterforarcad.arcadlap=0;
 				kostart.carpositions=0;
 				kostart.pcarposition=0;
@@ -933,8 +933,8 @@ public class level1timer : MonoBehaviour {
 				countNo.pcarno=0;
 				countNo.comcarno=0;
 				countNo.lapno=0;
-				firstarcad.pcrnoac=0 ;
-				firstarcad.comcracd=0 ;
+				firstarcad.playerPasses=0 ;
+				firstarcad.comcarPasses=0 ;
 				lapcounterforarcad.arcadlap=0;
 				kostart.carpositions=0;
 				kostart.pcarposition=0;
