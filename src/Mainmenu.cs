@@ -414,7 +414,7 @@ void OnGUI()
                 // locked.
                 if (PlayerPrefs.GetInt("t") >= 7)
                     if (GUI.Button(new Rect(Screen.width * (0.601f), Screen.height * (0.64f + 0.132f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[20]))
-                    {countNo.pcarno = 0;
+                    {countNo.playerLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 11;
                     lodbar = true;}
@@ -426,7 +426,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("t") >= 6)
 					if(GUI.Button(new Rect(Screen.width * (0.584f), Screen.height * (0.68f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[19]))
-                    {countNo.pcarno = 0;
+                    {countNo.playerLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 10;
 						lodbar = true;}
@@ -438,7 +438,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("t") >= 5)
 					if(GUI.Button(new Rect(Screen.width * (0.567f), Screen.height * (0.588f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[18]))
                     {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         ldbar = 9;
 						lodbar = true;}
 
@@ -449,7 +449,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("t") >= 4)
 					if(GUI.Button(new Rect(Screen.width * (0.551f), Screen.height * (0.496f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[17]))
                     {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         ldbar = 8;
 						lodbar = true;}
 
@@ -460,7 +460,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("t") >= 3)
 					if(GUI.Button(new Rect(Screen.width * (0.534f), Screen.height * (0.404f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[16]))
                     {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         ldbar = 7;
 						lodbar = true;}
 
@@ -471,14 +471,14 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("t") >= 2)
 					if(GUI.Button(new Rect(Screen.width * (0.517f), Screen.height * (0.312f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[15]))
                     {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         ldbar = 6;
 						lodbar = true;}
 
                 // The first time level, ldbar 5, needs no saved progress.
                 if (GUI.Button(new Rect(Screen.width * (0.5f), Screen.height * (0.22f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[14]))
                 {GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
-                    countNo.pcarno = 0;
+                    countNo.playerLaps = 0;
                     ldbar = 5;
 					lodbar = true;
 				}
@@ -499,7 +499,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("k") >= 4)
                     if (GUI.Button(new Rect(Screen.width * (0.567f), Screen.height * (0.588f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[17]))
                     {
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 15;
                         lodbar = true;
@@ -513,7 +513,7 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("k") >= 3)
                     if (GUI.Button(new Rect(Screen.width * (0.551f), Screen.height * (0.496f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[16]))
                     {
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 14;
                         lodbar = true;
@@ -528,14 +528,14 @@ void OnGUI()
                 if (PlayerPrefs.GetInt("k") >= 2)
                     if (GUI.Button(new Rect(Screen.width * (0.534f), Screen.height * (0.404f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[15]))
                     {
-                        countNo.pcarno = 0;
+                        countNo.playerLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 13;
                         lodbar = true;
                     }
                 if (GUI.Button(new Rect(Screen.width * (0.517f), Screen.height * (0.312f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[14]))
                 {
-                    countNo.pcarno = 0;
+                    countNo.playerLaps = 0;
                     GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                     ldbar = 12;
                     lodbar = true;
@@ -555,7 +555,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("a") >= 6)
                     if (GUI.Button(new Rect(Screen.width * (0.584f), Screen.height * (0.68f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[19]))
-                    {countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    {countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 21;
                         lodbar = true;
@@ -572,7 +572,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("a") >= 5)
                     if (GUI.Button(new Rect(Screen.width * (0.567f), Screen.height * (0.588f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[18]))
-                    {countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    {countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 20;
                         lodbar = true;
@@ -585,7 +585,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("a") >= 4)
                     if (GUI.Button(new Rect(Screen.width * (0.551f), Screen.height * (0.496f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[17]))
-                    {countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    {countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 19;
                         lodbar = true;
@@ -599,7 +599,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("a") >= 3)
                     if (GUI.Button(new Rect(Screen.width * (0.534f), Screen.height * (0.404f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[16]))
-                    {countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    {countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 18;
                         lodbar = true;
@@ -613,7 +613,7 @@ void OnGUI()
 
                 if (PlayerPrefs.GetInt("a") >= 2)
                     if (GUI.Button(new Rect(Screen.width * (0.517f), Screen.height * (0.312f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[15]))
-                    {countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    {countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                         GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                         ldbar = 17;
                         lodbar = true;
@@ -621,7 +621,7 @@ void OnGUI()
 
                 if (GUI.Button(new Rect(Screen.width * (0.5f), Screen.height * (0.22f), Screen.width * (0.38f), Screen.height * (0.09f)), string.Empty, guiSkin.customStyles[14]))
                 {
-                    countNo.lapno = 0;  countNo.pcarno = 0; countNo.comcarno = 0;
+                    countNo.lapno = 0;  countNo.playerLaps = 0; countNo.comcarLaps = 0;
                     GetComponent<AudioSource>().PlayOneShot(temp, 0.6f);
                     ldbar = 16;
                     lodbar = true;

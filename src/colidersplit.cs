@@ -21,7 +21,7 @@ public class colidersplit : MonoBehaviour {
         {
             // Adds two per player pass, unlike countNo's single step; no other tag changes the
             // count.
-            countNo.pcarno += 2;
+            countNo.playerLaps += 2;
         }
 
     }

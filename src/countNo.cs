@@ -5,8 +5,8 @@ public class countNo : MonoBehaviour {
     public GameObject colider2;
 
 
-    public static int pcarno = 0 ;
-    public static int comcarno ;
+    public static int playerLaps = 0 ;
+    public static int comcarLaps ;
     public static int lapno ;
 
 
@@ -32,7 +32,7 @@ public class countNo : MonoBehaviour {
         if (col.gameObject.tag == "Player") 
         {
             lapno ++;
-            pcarno ++;
+            playerLaps ++;
             // Activate the other gate before disabling the first so a car cannot re-enter this
             // trigger and count twice.
             colider2.SetActive(true);
@@ -41,7 +41,7 @@ public class countNo : MonoBehaviour {
         if (col.gameObject.tag == "comcar")
         {
             lapno ++;
-            comcarno ++;
+            comcarLaps ++;
             colider2.SetActive(true);
             colider1.SetActive(false);
         }

@@ -122,9 +122,9 @@ public class level1timer : MonoBehaviour {
 
 	void Update () {
 
-        // currentlap is overwritten from countNo.pcarno every frame, so any local change to
+        // currentlap is overwritten from countNo.playerLaps every frame, so any local change to
         // currentlap lasts only until the next Update.
-        currentlap = countNo.pcarno;
+        currentlap = countNo.playerLaps;
 		// Runs every frame so the visible car model always matches Mainmenu.carno; c1 to c5 follow
 		// the same 1 to 5 order as gari.
 		if (Mainmenu.carno == 1) {
@@ -259,10 +259,10 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+ minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			// The pass fires when the lap counter reaches one past lapstime, so with lapstime 2
-			// the race ends as currentlap turns 3. Resetting countNo.pcarno keeps Update from
+			// the race ends as currentlap turns 3. Resetting countNo.playerLaps keeps Update from
 			// copying the old lap back into currentlap on the next frame.
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -293,7 +293,7 @@ public class level1timer : MonoBehaviour {
 
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -323,7 +323,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+ minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -355,7 +355,7 @@ public class level1timer : MonoBehaviour {
 
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -385,7 +385,7 @@ public class level1timer : MonoBehaviour {
 
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -416,7 +416,7 @@ public class level1timer : MonoBehaviour {
 
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -444,7 +444,7 @@ public class level1timer : MonoBehaviour {
 
 
 			if(currentlap == lapstime + 1 ) {
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				Time.timeScale=0;
 				levlpass=true;
@@ -573,7 +573,7 @@ public class level1timer : MonoBehaviour {
 			// The win branch freezes time and clears the shared race counters and both result
 			// flags, so the same result is not seen again on the next OnGUI pass.
 			if(arcad4clesrfail.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -593,7 +593,7 @@ public class level1timer : MonoBehaviour {
 			if(arcad4clesrfail.comwin==1){
 				Time.timeScale = 0;
 
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
@@ -622,7 +622,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+ minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(finisharcad.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -640,7 +640,7 @@ public class level1timer : MonoBehaviour {
 			if(finisharcad.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				firstarcad.comcarPasses=0 ;
@@ -668,7 +668,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+ minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(finisharcad.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -684,7 +684,7 @@ public class level1timer : MonoBehaviour {
 			if(finisharcad.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				firstarcad.comcarPasses=0 ;
@@ -710,7 +710,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+ minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(finisharcad.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -726,7 +726,7 @@ public class level1timer : MonoBehaviour {
 			if(finisharcad.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				firstarcad.comcarPasses=0 ;
@@ -752,7 +752,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+  minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(arcad4clesrfail.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -770,7 +770,7 @@ public class level1timer : MonoBehaviour {
 			if(arcad4clesrfail.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
@@ -799,7 +799,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+  minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(arcad4clesrfail.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -817,7 +817,7 @@ public class level1timer : MonoBehaviour {
 			if(arcad4clesrfail.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
@@ -847,7 +847,7 @@ public class level1timer : MonoBehaviour {
 			GUI.Box(new Rect(Screen.width*0.1f,Screen.height*0.085f,Screen.width*0.1f,Screen.height*0.5f),""+  minutes .ToString ("00:") + seconds.ToString ("00"),guiSkin.customStyles[0]);
 
 			if(arcad4clesrfail.youwin==1){
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				currentlap=0;
 				countNo.lapno=0;
 				Time.timeScale=0;
@@ -865,7 +865,7 @@ public class level1timer : MonoBehaviour {
 			if(arcad4clesrfail.comwin==1){
 				Time.timeScale = 0;
 				
-				countNo.pcarno=0;
+				countNo.playerLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				arcad4clesrfail.comwin=0;
@@ -908,8 +908,8 @@ public class level1timer : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width * 0.589f,Screen.height * 0.68f,Screen.width * 0.38f,Screen.height * 0.09f), "", guiSkin.customStyles[27]))
 			{
 				countNo.lapno=0;
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				firstarcad.comcarPasses=0 ;
@@ -930,8 +930,8 @@ public class level1timer : MonoBehaviour {
 			}
 			if (GUI.Button(new Rect(Screen.width * 0.608f,Screen.height * 0.772f,Screen.width * 0.38f,Screen.height * 0.09f), "", guiSkin.customStyles[26]))
 			{
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				countNo.lapno=0;
 				firstarcad.playerPasses=0 ;
 				firstarcad.comcarPasses=0 ;
@@ -978,8 +978,8 @@ public class level1timer : MonoBehaviour {
 				Time.timeScale=1;
 
 				countNo.lapno=0;
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				kostart.carpositions=0;
@@ -1000,8 +1000,8 @@ public class level1timer : MonoBehaviour {
 				Time.timeScale=1;
 				
 				countNo.lapno=0;
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				kostart.carpositions=0;
@@ -1175,8 +1175,8 @@ public class level1timer : MonoBehaviour {
 				Mainmenu.lodbar = false;
 				Time.timeScale=1;
 				countNo.lapno=0;
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				kostart.carpositions=0;
@@ -1197,8 +1197,8 @@ public class level1timer : MonoBehaviour {
 				Time.timeScale=1;
 				countNo.lapno=0;
 
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;kostart.carpositions=0;
 				kostart.pcarposition=0;
@@ -1221,8 +1221,8 @@ public class level1timer : MonoBehaviour {
 				Mainmenu.lodbar = false;
 				Time.timeScale=1;
 				countNo.lapno=0;
-				countNo.pcarno=0;
-				countNo.comcarno=0;
+				countNo.playerLaps=0;
+				countNo.comcarLaps=0;
 				finisharcad.youwin=0;
 				finisharcad.comwin=0;
 				kostart.carpositions=0;

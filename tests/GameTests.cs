@@ -152,11 +152,11 @@ public class GameTests
         PlayerPrefs.SetInt("t", 2);
         Do("click 1; click 23; click 31; click 35");
         Assert.False(Mainmenu.lodbar);
-        countNo.pcarno = 2;
+        countNo.playerLaps = 2;
         Do("click 15");
         Assert.Equal(6, Mainmenu.ldbar);
         Assert.True(Mainmenu.lodbar);
-        Assert.Equal(0, countNo.pcarno);
+        Assert.Equal(0, countNo.playerLaps);
     }
 
     [Fact]
@@ -460,12 +460,12 @@ public class GameTests
         {
             level1timer race = Race(12);
             Do("enter Player finish; enter Player kostart; enter com1 kostart; enter com2 kostart; enter com3 kostart; enter com1 knockout; enter Player kostart");
-            countNo.pcarno = countNo.lapno = countNo.comcarno = 1;
+            countNo.playerLaps = countNo.lapno = countNo.comcarLaps = 1;
             elimanator.youlose = show == "fail" ? 1 : 0;
             race.levlpass = show == "pass";
             Do(show == "32" ? "click 32" : "wait 0.02");
             Do("click " + button + "; wait 0.02");
-            Assert.Equal(0, countNo.pcarno + countNo.lapno + countNo.comcarno + lapcounterforarcad.arcadlap);
+            Assert.Equal(0, countNo.playerLaps + countNo.lapno + countNo.comcarLaps + lapcounterforarcad.arcadlap);
             Assert.Equal(0, kostart.carpositions + kostart.pcarposition + kostart.com1position + elimanator.youlose);
             Assert.Equal(4, koreset.elimatorno);
         }
