@@ -6,7 +6,7 @@ public class elimanator : MonoBehaviour {
     public GameObject comcar3;
     public GUISkin guiSkin;
     public Texture elimanatedtxt;
-    private bool guitxt;
+    private bool showBanner;
     public static int youlose = 0;
 
 	// Use this for initialization
@@ -18,19 +18,19 @@ public class elimanator : MonoBehaviour {
 	void Update () {
         // Invoke is queued every frame while the banner shows; the first call after two seconds
         // clears it.
-        if (guitxt == true)
+        if (showBanner == true)
         {
             Invoke("kl", 2f);
         }
 	}
     void kl()
     {
-        guitxt = false;
+        showBanner = false;
     }
 
     void OnGUI()
     {
-        if (guitxt == true)
+        if (showBanner == true)
         {
             // Banner spans nearly full width at 30% down, 15% of screen height tall.
             GUI.DrawTexture(new Rect(Screen.width * 0.001f, Screen.height * 0.3f, Screen.width * 0.999f, Screen.height * 0.15f), elimanatedtxt);
@@ -51,17 +51,17 @@ public class elimanator : MonoBehaviour {
         if (col.gameObject.tag == "com1" && kostart.com1position == 0)
         {
             comcar1.SetActive(false);
-            guitxt = true;
+            showBanner = true;
         }
         if (col.gameObject.tag == "com2" && kostart.com2position == 0)
         {
             comcar2.SetActive(false);
-            guitxt = true;
+            showBanner = true;
         }
         if (col.gameObject.tag == "com3" && kostart.com3position == 0)
         {
             comcar3.SetActive(false);
-            guitxt = true;
+            showBanner = true;
         }
     }
 }
