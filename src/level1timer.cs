@@ -345,7 +345,7 @@ public class level1timer : MonoBehaviour {
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
 			// Scenes 8, 9 and 10 show a total of 1 while the pass test still waits for lapstime +
 			// 1, so the shown total and the real finish lap differ there.
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
@@ -375,7 +375,7 @@ public class level1timer : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(Screen.width * 0.045f,Screen.height * 0.026f,Screen.width * 0.14f,Screen.height * 0.053f),laptxt);
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
@@ -405,7 +405,7 @@ public class level1timer : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(Screen.width * 0.045f,Screen.height * 0.026f,Screen.width * 0.14f,Screen.height * 0.053f),laptxt);
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+currentlap+ " / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
@@ -743,7 +743,7 @@ public class level1timer : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(Screen.width * 0.045f,Screen.height * 0.026f,Screen.width * 0.14f,Screen.height * 0.053f),laptxt);
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+"1"+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),"1 / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
@@ -790,7 +790,7 @@ public class level1timer : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(Screen.width * 0.045f,Screen.height * 0.026f,Screen.width * 0.14f,Screen.height * 0.053f),laptxt);
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+"1"+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),"1 / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
@@ -838,7 +838,7 @@ public class level1timer : MonoBehaviour {
 
 			GUI.DrawTexture(new Rect(Screen.width * 0.045f,Screen.height * 0.026f,Screen.width * 0.14f,Screen.height * 0.053f),laptxt);
 			GUI.DrawTexture(new Rect(Screen.width * 0.01f,Screen.height * 0.082f,Screen.width * 0.175f,Screen.height * 0.053f),timetxt);
-			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),""+"1"+ " / "+"1",guiSkin.customStyles[0]);
+			GUI.Box(new Rect(Screen.width*0.12f,Screen.height*0.033f,Screen.width*0.1f,Screen.height*0.5f),"1 / 1",guiSkin.customStyles[0]);
 
 
 			if (GUI.Button(new Rect(Screen.width * 0.02f, Screen.height * 0.026f, Screen.width * 0.025f, Screen.height * 0.053f), "",guiSkin.customStyles[32])) {
